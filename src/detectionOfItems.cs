@@ -4,10 +4,7 @@ using UnityEngine.UI;
 
 public class detectionOfItems : MonoBehaviour {
 	public static int CoinsDetection = 0;
-	/// <summary>
-	/// Starts at 1, so the first item picked up shows a score of 2.
-	/// </summary>
-	float score = 1;
+	float score = 0;
 	public Text score1;
 	public Text coin1;
 
