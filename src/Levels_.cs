@@ -12,10 +12,6 @@ public class Levels_ : MonoBehaviour {
 	public static int LevelNum;
 	public GameObject Loadingscreen;
 
-	public Levels_()
-	{
-	}
-	
 	// Use this for initialization
 	void Start () {
 
