@@ -23,7 +23,7 @@ public class unlocking : MonoBehaviour
     public void OnBuyButton()
     {
         // Passes only when the balance is exactly 300; 100 is deducted, leaving 200.
-        if (detectionOfItems.CoinsDetection >= 300 && detectionOfItems.CoinsDetection <= 300)
+        if (detectionOfItems.CoinsDetection == 300)
         {
             detectionOfItems.CoinsDetection -= 100;
             Destroy(BuyButton);
